@@ -8,13 +8,10 @@ namespace VISSIMFormsCS
 	using VUIEvents;
 
 	using Infragistics.Win;
-	using Infragistics.Win.Layout;
 	using Infragistics.Win.UltraWinGrid;
 	using Infragistics.Win.UltraWinToolbars;
-	using Infragistics.Win.UltraWinTabs;
 	using Infragistics.Win.UltraWinEditors;
 
-	using VisionControls;
 
 	using VFormCS;
 
