@@ -74,8 +74,8 @@ namespace VISSIMFormsCSExample
                     anm.rbStaticRouting.Checked, anm.rbDynAssign.Checked, anm.cbCompleteRoutes.Checked);
             }
             DataTable matrix = (DataTable)((frmPedODMatrix)dlg).grdODMatrix.DataSource;
-            return string.Join("", matrix.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted)
-                .Select(r => string.Join("\t", r.ItemArray) + "\n"));
+            return string.Join("\t", matrix.Columns.Cast<DataColumn>()) + "\n" + string.Join("", matrix.Rows.Cast<DataRow>()
+                .Where(r => r.RowState != DataRowState.Deleted).Select(r => string.Join("\t", r.ItemArray) + "\n"));
         }
     }
 }

@@ -131,7 +131,7 @@ namespace Infragistics.Win.UltraWinToolbars
                     && (Keys)Shared(t).Shortcut == e.KeyData && Shared(t).Enabled);
                 if (tool == null)
                     return;
-                e.Handled = true;
+                e.SuppressKeyPress = true;
                 OnToolClick(tool);
             };
         }
