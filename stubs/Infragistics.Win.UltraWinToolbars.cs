@@ -127,8 +127,7 @@ namespace Infragistics.Win.UltraWinToolbars
             control.ContextMenuStrip = menu;
             control.KeyDown += delegate (object sender, KeyEventArgs e)
             {
-                ToolBase tool = ((PopupMenuTool)Tools[key]).Tools.FirstOrDefault(t => Shared(t).Shortcut != Shortcut.None
-                    && (Keys)Shared(t).Shortcut == e.KeyData && Shared(t).Enabled);
+                ToolBase tool = ((PopupMenuTool)Tools[key]).Tools.FirstOrDefault(t => (Keys)Shared(t).Shortcut == e.KeyData && Shared(t).Enabled);
                 if (tool == null)
                     return;
                 e.SuppressKeyPress = true;
@@ -138,7 +137,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         private SharedProps Shared(ToolBase tool)
         {
-            return Tools.Any(t => t.Key == tool.Key) ? Tools[tool.Key].SharedProps : tool.SharedProps;
+            return (Tools.FirstOrDefault(t => t.Key == tool.Key) ?? tool).SharedProps;
         }
 
         private void FillMenu(ContextMenuStrip menu, PopupMenuTool popup)
@@ -149,10 +148,11 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (tool.InstanceProps.IsFirstInGroup && menu.Items.Count > 0)
                     menu.Items.Add(new ToolStripSeparator());
                 ToolBase toolClicked = tool;
-                ToolStripMenuItem item = new ToolStripMenuItem(Shared(tool).Caption, null, delegate { OnToolClick(toolClicked); });
-                if (Shared(tool).Shortcut != Shortcut.None)
-                    item.ShortcutKeyDisplayString = TypeDescriptor.GetConverter(typeof(Keys)).ConvertToString((Keys)Shared(tool).Shortcut);
-                item.Enabled = Shared(tool).Enabled;
+                SharedProps shared = Shared(tool);
+                ToolStripMenuItem item = new ToolStripMenuItem(shared.Caption, null, delegate { OnToolClick(toolClicked); });
+                if (shared.Shortcut != Shortcut.None)
+                    item.ShortcutKeyDisplayString = TypeDescriptor.GetConverter(typeof(Keys)).ConvertToString((Keys)shared.Shortcut);
+                item.Enabled = shared.Enabled;
                 menu.Items.Add(item);
             }
         }
