@@ -159,6 +159,19 @@ namespace VISSIMFormsCS.Tests
         }
 
         [Fact]
+        public void PasteLeavesACellWhoseValueIsNoNumberAsItWasWithoutAskingTheHost()
+        {
+            Ui.Run(mDlg,
+                () => Clipboard.SetText("7\t8\r\n9\tabc\r\n"),
+                () => ClickCell(1, "Ziel 1"),
+                () => Choose("Einfügen"),
+                Close);
+
+            Assert.Equal(Matrix.Replace("\t200\t20\t", "\t7\t8\t").Replace("\t300\t", "\t9\t"), Program.ReadBack(mDlg));
+            Assert.Equal(3, Ui.HostLines().Count(l => l == "CePedODMatrix.grdODMatrix_BeforeCellUpdate()"));
+        }
+
+        [Fact]
         public void AClickOnTheOriginHeaderSelectsAllMatrixCellsInsteadOfThatColumn()
         {
             int iColumns = -1, iCells = -1;
