@@ -256,6 +256,26 @@ namespace VISSIMFormsCS.Tests
         }
 
         [Fact]
+        public void EscapePutsBackTheOldValueAndEndsTheEditSoThatTypingStartsANewOne()
+        {
+            Ui.Run(mDlg,
+                () => Grid.Focus(),
+                () => ClickCell(0, "Ziel 1"),
+                () => Ui.Type(mDlg, Keys.D8),
+                () => Ui.Type(mDlg, Keys.Escape),
+                () => ClickCell(1, "Ziel 1"),
+                () => Ui.Type(mDlg, Keys.D9),
+                () => Grid.EndEdit(),
+                Close);
+
+            Assert.Equal(Matrix.Replace("\t200\t", "\t9\t"), Program.ReadBack(mDlg));
+            Assert.Equal(new[] { "CePedODMatrix.OnLoad()", "CePedODMatrix.grdODMatrix_BeforeExitEditMode()",
+                "CePedODMatrix.grdODMatrix_AfterExitEditMode()", "CePedODMatrix.grdODMatrix_BeforeExitEditMode()",
+                "CePedODMatrix.grdODMatrix_BeforeCellUpdate()", "CePedODMatrix.grdODMatrix_AfterCellUpdate(Ziel 1)",
+                "CePedODMatrix.grdODMatrix_AfterExitEditMode()" }, Ui.HostLines());
+        }
+
+        [Fact]
         public void DeletingSelectedRowsReachesTheHostAndItsRefusalKeepsThem()
         {
             Ui.Run(mDlg,

@@ -69,6 +69,26 @@ namespace VISSIMFormsCS.Tests
                 .Invoke(control, new object[] { e });
         }
 
+        // a key pressed and its character, as the message loop hands them to the control that has the focus;
+        // they are lost where none has it
+        public static void Type(Form dlg, Keys key)
+        {
+            foreach (int iMsg in new[] { 0x100, 0x102 }) // WM_KEYDOWN, WM_CHAR
+            {
+                Control focused = Focused(dlg);
+                if (focused == null)
+                    return;
+                Message msg = Message.Create(focused.Handle, iMsg, (IntPtr)(int)key, IntPtr.Zero);
+                if (focused.PreProcessControlMessage(ref msg) != PreProcessControlState.MessageProcessed)
+                    focused.GetType().GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(focused, new object[] { msg });
+            }
+        }
+
+        private static Control Focused(Control parent)
+        {
+            return parent.Focused ? parent : parent.Controls.Cast<Control>().Select(Focused).FirstOrDefault(c => c != null);
+        }
+
         public static void Click(Control control)
         {
             Raise(control, "OnClick", EventArgs.Empty);
