@@ -42,6 +42,12 @@ namespace VISSIMFormsCS.Tests
                 new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)));
         }
 
+        private void RightClickCell(int iRow, string strColumn)
+        {
+            Rectangle rect = Grid.GetCellDisplayRectangle(Grid.Columns[strColumn].Index, iRow, false);
+            Ui.Raise(Grid, "OnMouseDown", new MouseEventArgs(MouseButtons.Right, 1, rect.X + 3, rect.Y + 3, 0));
+        }
+
         private void SelectRow(int iRow)
         {
             Grid.Selected.Rows.AddRange(new[] { Grid.Rows.GetFilteredInNonGroupByRows()[iRow] });
@@ -214,12 +220,28 @@ namespace VISSIMFormsCS.Tests
         }
 
         [Fact]
-        public void TheMenuStaysShutWhileACellIsEdited()
+        public void ARightClickOnACellKeepsTheSelectedColumnForTheMenu()
+        {
+            bool bEnabled = false;
+            Ui.Run(mDlg,
+                () => ClickHeader("Ziel 3"),
+                () => RightClickCell(1, "Ziel 3"),
+                () => bEnabled = MenuItem("Ziel(e) entfernen").Enabled,
+                () => Choose("Kopieren"),
+                Close);
+
+            Assert.True(bEnabled);
+            Assert.Equal("1\r\n2\r\n3\r\n", Clipboard.GetText());
+        }
+
+        [Fact]
+        public void TheMenuStaysShutWhileACellIsEditedAlsoAfterARightClick()
         {
             bool bOpen = true;
             Ui.Run(mDlg,
                 () => ClickCell(0, "Ziel 1"),
                 () => Grid.BeginEdit(true),
+                () => RightClickCell(1, "Ziel 2"),
                 () => bOpen = OpenMenu().Visible,
                 () => Grid.EndEdit(),
                 Close);
