@@ -165,10 +165,10 @@ namespace VISSIMFormsCS.Tests
         }
 
         [Fact]
-        public void PasteLeavesACellWhoseValueIsNoNumberAsItWasWithoutAskingTheHost()
+        public void PasteLeavesACellWhoseValueIsNoNumberOrTooLargeAsItWasWithoutAskingTheHost()
         {
             Ui.Run(mDlg,
-                () => Clipboard.SetText("7\t8\r\n9\tabc\r\n"),
+                () => Clipboard.SetText("7\t8\r\n9\tabc\t1e999\r\n"),
                 () => ClickCell(1, "Ziel 1"),
                 () => Choose("Einfügen"),
                 Close);
