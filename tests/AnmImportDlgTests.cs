@@ -73,17 +73,23 @@ namespace VISSIMFormsCS.Tests
         }
 
         [Fact]
-        public void CancellingTheNetworkFileClearsItAndKeepsThePAnmFiles()
+        public void CancellingTheDotsOfAFileToSaveKeepsTheFields()
         {
             Ui.Run(mDlg,
                 () => mDlg.edNetworkFile.Text = Path.Combine(mDirectory, "Netz.inpx"),
                 () => mDlg.edPAnmFile.Text = "Netz.panm",
+                () => mDlg.edPAnmrouteFile.Text = "Netz.panmRoutes",
                 () => Ui.AnswerFileDialog(null),
                 () => Ui.Find<Button>(mDlg, "btnSaveNetwork").PerformClick(),
+                () => Ui.AnswerFileDialog(null),
+                () => mDlg.btnPAnmFile.PerformClick(),
+                () => Ui.AnswerFileDialog(null),
+                () => mDlg.btnPAnmrouteFile.PerformClick(),
                 Close);
 
-            Assert.Equal(string.Empty, mDlg.edNetworkFile.Text);
+            Assert.Equal(Path.Combine(mDirectory, "Netz.inpx"), mDlg.edNetworkFile.Text);
             Assert.Equal("Netz.panm", mDlg.edPAnmFile.Text);
+            Assert.Equal("Netz.panmRoutes", mDlg.edPAnmrouteFile.Text);
         }
 
         [Theory]

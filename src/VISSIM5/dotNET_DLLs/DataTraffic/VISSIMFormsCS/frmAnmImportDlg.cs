@@ -171,10 +171,10 @@ namespace VISSIMFormsCS
             }
 
             string strPathName = CHelper.GetFilePathNameToSave("*.inpx|*.inpx",directory);
-            edNetworkFile.Text = strPathName;
 
             if(!strPathName.Equals(string.Empty))
             {
+                edNetworkFile.Text = strPathName;
                 edPAnmFile.Text =  MakeFilenameWithExtension(edNetworkFile.Text, "panm");
                 edPAnmrouteFile.Text = MakeFilenameWithExtension(edNetworkFile.Text, "panmRoutes");
             }
@@ -197,7 +197,8 @@ namespace VISSIMFormsCS
                 }
             }
             string strPathName = CHelper.GetFilePathNameToSave("*.panm|*.panm",directory);
-            edPAnmFile.Text = MakeFilenameWithExtension(strPathName, "panm");
+            if (!strPathName.Equals(string.Empty))
+                edPAnmFile.Text = MakeFilenameWithExtension(strPathName, "panm");
 
             btnImport.Focus();
         }
@@ -218,7 +219,8 @@ namespace VISSIMFormsCS
             }
 
             string strPathName = CHelper.GetFilePathNameToSave("*.panmRoutes|*.panmRoutes",directory);
-            edPAnmrouteFile.Text = MakeFilenameWithExtension(strPathName, "panmRoutes");
+            if (!strPathName.Equals(string.Empty))
+                edPAnmrouteFile.Text = MakeFilenameWithExtension(strPathName, "panmRoutes");
 
             btnImport.Focus();
         }
