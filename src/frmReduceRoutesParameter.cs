@@ -234,16 +234,13 @@ namespace VISSIMFormsCS
 
 		private void BeforeChanged_chkReduceNumRoutes( object sender, System.ComponentModel.CancelEventArgs e )
 		{
-			bool bNewValue =  chkReduceNumRoutes.Checked;
-			bool bRetVal = ((VUIEvents.CeReduceRoutesParameter) mEventHandler).BeforeChanged_chkReduceNumRoutes(!bNewValue);
-			e.Cancel = !bRetVal;
+			e.Cancel = !mEventHandler.BeforeChanged_chkReduceNumRoutes(!chkReduceNumRoutes.Checked);
 
 		}
 
 		private void AfterChanged_chkReduceNumRoutes( object sender, System.EventArgs e )
 		{
-			bool bNewValue =  chkReduceNumRoutes.Checked;
-			((VUIEvents.CeReduceRoutesParameter) mEventHandler).AfterChanged_chkReduceNumRoutes(bNewValue);
+			mEventHandler.AfterChanged_chkReduceNumRoutes(chkReduceNumRoutes.Checked);
 		}
 
 		private void OnClosing( object sender, System.ComponentModel.CancelEventArgs e )
